@@ -1,0 +1,71 @@
+using System;
+
+using SQLite;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace MitaVan
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+
+    public class userInfo
+    {
+        [PrimaryKey, AutoIncrement]
+        public int ID
+        {
+            get;
+            set;
+        }
+        public string appURL
+        {
+            get;
+            set;
+        }
+        public string clientName
+        {
+            get;
+            set;
+        }
+        public string userName
+        {
+            get;
+            set;
+        }
+        public string userPassword
+        {
+            get;
+            set;
+        }
+        public bool rememberPWD
+        {
+            get;
+            set;
+        }
+        public bool autoLogin
+        {
+            get;
+            set;
+        }
+        public int UserId
+        {
+            get;
+            set;
+        }
+        public bool EnabledFingerPrintSecurity
+        {
+            get;
+            set;
+        }
+        public int GeoPunchDataInterval
+        {
+            get;
+            set;
+        }
+
+        public override string ToString()
+        {
+            return String.Format("appURL : {0}, clientName : {1}, userName : {2}, userPassword : {3}, rememberPWD : {4}, autoLogin : {5}, UserId : {6},EnabledFingerPrintSecurity : {7},GeoPunchDataInterval :{8}", appURL, clientName, userName, userPassword, rememberPWD, autoLogin, UserId, EnabledFingerPrintSecurity, GeoPunchDataInterval);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+
+using Android.Content.PM;
+using System.Net;
+using Android.Net.Wifi;
+using Android.Content;
+using MitaVan.Droid;
+using System.Diagnostics;
+using Xamarin.Forms;
+using Android.Telephony;
+using Android.Provider;
+
+namespace MitaVan.Droid
+{
+    public class IpAddressManager : IIpAddressManager
+    {
+        public string GetIpAddress()
+        {
+            IPAddress[] ipAddresses = Dns.GetHostAddresses(Dns.GetHostName());
+            if (ipAddresses != null)
+            {
+                // Takes whichever address the resolver lists first, which may be loopback or IPv6;
+                // an empty array throws here.
+                var address = ipAddresses[0];
+                return address?.ToString();
+            }
+
+            return null;
+        }
+
+        public void Close_App()
+        {
+            try
+            {
+                // With a fingerprint lock in use only the activity stack is finished; otherwise
+                // the whole process is killed.
+                if (App.isFingerPrintSupported == true && App.isFingerPrintRegistered == true)
+                {
+                    Android.App.Activity activity = (Android.App.Activity)Forms.Context;
+                    activity.FinishAffinity();
+                }
+                else
+                {
+                    Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
