@@ -148,6 +148,9 @@ namespace MitaVan
             {
                 MenuItems itm_MyLocation = new MenuItems("mnuMyLocation", "My Location", "location_new.png");
                 menuItems.Add(itm_MyLocation);
+
+                MenuItems itm_ShowLog = new MenuItems("mnuShowLog", "Post Log", "log_new.png");
+                menuItems.Add(itm_ShowLog);
             }
 
             if (App.ShowGeoPostLocation || App.isSuperuser)

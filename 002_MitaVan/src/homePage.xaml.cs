@@ -1,6 +1,8 @@
 using System;
 using Xamarin.Forms;
 
+using Plugin.Connectivity;
+
 namespace MitaVan
 {
     public partial class homePage : ContentPage {
@@ -12,6 +14,13 @@ namespace MitaVan
 		{
             downloader.OnFileDownloaded += OnFileDownloaded;
             InitializeComponent();
+
+            if (!CrossConnectivity.Current.IsConnected)
+            {
+                DisplayAlert(App.appName, "It seems you are offline. Please enable internet and try again.", "OK");
+                return;
+            }
+
             Title = App.appName;
 
             tempURL = strAppURL;

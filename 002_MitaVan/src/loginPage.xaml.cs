@@ -54,7 +54,7 @@ namespace MitaVan
 
             if (!CrossConnectivity.Current.IsConnected)
             {
-                Application.Current.MainPage = new offlinePage();
+                Device.BeginInvokeOnMainThread(() => Application.Current.MainPage = new offlinePage());
                 return;
             }
 

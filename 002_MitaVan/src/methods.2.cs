@@ -7,7 +7,6 @@ using Plugin.Geolocator;
 using Xamarin.Essentials;
 using System.Net.Http.Headers;
 using Plugin.Permissions;
-using Plugin.Permissions.Abstractions;
 using Plugin.Geolocator.Abstractions;
 
 namespace MitaVan

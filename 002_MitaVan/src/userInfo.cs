@@ -63,6 +63,32 @@ namespace MitaVan
             set;
         }
 
+        public string latitude
+        {
+            get;
+            set;
+        }
+        public string longitude
+        {
+            get;
+            set;
+        }
+        public string uLogId
+        {
+            get;
+            set;
+        }
+        public bool isMobileAttnAllowed
+        {
+            get;
+            set;
+        }
+        public bool isGPSTrackingAllowed
+        {
+            get;
+            set;
+        }
+
         public override string ToString()
         {
             return String.Format("appURL : {0}, clientName : {1}, userName : {2}, userPassword : {3}, rememberPWD : {4}, autoLogin : {5}, UserId : {6},EnabledFingerPrintSecurity : {7},GeoPunchDataInterval :{8}", appURL, clientName, userName, userPassword, rememberPWD, autoLogin, UserId, EnabledFingerPrintSecurity, GeoPunchDataInterval);

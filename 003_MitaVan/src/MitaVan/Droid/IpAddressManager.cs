@@ -2,14 +2,12 @@ using System;
 
 using Android.Content.PM;
 using System.Net;
-using Android.Net.Wifi;
 using Android.Content;
 using MitaVan.Droid;
 using System.Diagnostics;
 using Xamarin.Forms;
-using Android.Telephony;
-using Android.Provider;
 
+[assembly: Dependency(typeof(IpAddressManager))]
 namespace MitaVan.Droid
 {
     public class IpAddressManager : IIpAddressManager

@@ -8,12 +8,12 @@ using Android.OS;
 using System.Net.Http;
 using Xamarin.Forms;
 using MitaVan.Droid;
-using static Android.Content.ClipData;
 using Plugin.Connectivity;
 using Plugin.LatestVersion;
 using Xamarin.Essentials;
 using Android.Content.PM;
 
+[assembly: Dependency(typeof(ReverseGeocode))]
 namespace MitaVan.Droid
 {
     public class ReverseGeocode : IReverseGeocode
@@ -36,9 +36,9 @@ namespace MitaVan.Droid
 
                 model.Name = address.FeatureName;
 
-                // MaxAddressLineIndex is the highest index, so a single line gives 0 and this
-                // check skips it, leaving Address1 null.
-                if (address.MaxAddressLineIndex > 0)
+                // MaxAddressLineIndex is the highest index, so a single line gives 0 and is
+                // kept; an address with no lines gives -1 and leaves Address1 null.
+                if (address.MaxAddressLineIndex >= 0)
                 {
                     model.Address1 = address.GetAddressLine(0);
                 }

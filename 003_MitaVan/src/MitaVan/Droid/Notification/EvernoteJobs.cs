@@ -2,11 +2,11 @@ using Android.OS;
 using Android.Util;
 using Com.Evernote.Android.Job;
 using Com.Evernote.Android.Job.Util;
+using MitaVan.Notification;
 using Plugin.Connectivity;
 using SQLite;
 using System;
 using System.IO;
-using static Android.Provider.Settings;
 
 namespace MitaVan.Droid.Notification
 {

@@ -9,6 +9,7 @@ namespace MitaVan.Droid.Notification
     using SQLite;
     using System.IO;
     using Plugin.Connectivity;
+    using MitaVan.Notification;
 
     /// <summary>
     /// Registered under a fixed Java name so Firebase JobDispatcher can bind to this service by

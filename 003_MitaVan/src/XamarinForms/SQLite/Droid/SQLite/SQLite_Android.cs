@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using XamarinForms.SQLite.SQLite;
 using SQLite;
 
+[assembly: Dependency(typeof(SQLite_Android))]
 namespace XamarinForms.SQLite.Droid.SQLite
 {
     public class SQLite_Android : ISQLite
