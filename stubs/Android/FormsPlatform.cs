@@ -75,16 +75,28 @@ namespace Xamarin.Forms
 
 		static readonly System.Reflection.PropertyInfo platformEnabled = typeof (VisualElement).GetProperty ("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 
-		/// <summary>A page appears once it is on screen: not while another layout covers the Forms app.</summary>
+		/// <summary>
+		/// A page appears once its view is on screen: not while another layout covers the Forms
+		/// app. Pages added later (a menu's detail, a pushed page) appear when they are added.
+		/// </summary>
 		static void Appear (Page page, Application app)
 		{
-			if (page != null && shown.Add (page)) {
-				page.DescendantAdded += (s, e) => Watch (e.Element);
-				Watch (page);
+			if (page == null)
+				return;
+			if (shown.Add (page)) {
+				page.DescendantAdded += (s, e) => { Watch (e.Element); if (e.Element is Page p) Appear (p, app); };
+				page.DescendantRemoved += (s, e) => (e.Element as Page)?.SendDisappearing ();
 				foreach (var e in page.Descendants ())
 					Watch (e);
+				Watch (page);
 			}
-			Phone.Main.Post (() => { if (page != null && app.MainPage == page && Activity.ContentLayout == 0) page.SendAppearing (); });
+			Phone.Main.Post (() => {
+				if (Activity.ContentLayout != 0 || (page != app.MainPage && !app.MainPage.Descendants ().Contains (page)))
+					return;
+				page.SendAppearing ();
+				foreach (var p in page.Descendants ().OfType<Page> ())
+					p.SendAppearing ();
+			});
 		}
 
 		/// <summary>An element on screen has its native view: it may show alerts and take input.</summary>

@@ -249,7 +249,7 @@ A view is its name, or a button's text; a view in a list row is <list>[<row>].<n
 					if (view is Entry e && string.IsNullOrEmpty (e.Text)) text = "(" + e.Placeholder + ")";
 					s.Append ("  ").Append (name).Append (" [").Append (kind).Append (view.IsEnabled ? "" : ", disabled")
 						.Append (view.GestureRecognizers.Count > 0 ? ", tappable" : "").Append ("]")
-						.Append (text != null && text != name ? ": " + text : "").Append ('\n');
+						.Append (text != null && name != text && !name.EndsWith ("." + text) ? ": " + text : "").Append ('\n');
 				}
 			}
 			foreach (var a in Forms.Alerts.Take (1))
