@@ -66,6 +66,7 @@ A view is its name, or a button's text; a view in a list row is <list>[<row>].<n
 				case "--fingerprint": Phone.FingerprintHardware = Phone.FingerprintEnrolled = Phone.KeyguardSecure = true; break;
 				case "--gps": var ll = args [++i].Split (','); Phone.Latitude = double.Parse (ll [0], CultureInfo.InvariantCulture); Phone.Longitude = double.Parse (ll [1], CultureInfo.InvariantCulture); break;
 				case "--sdk": Phone.SdkInt = int.Parse (args [++i]); break;
+				case "--offline": Phone.NetworkOn = false; break;
 				}
 			}
 			if (fresh && Directory.Exists (folder))
@@ -181,7 +182,7 @@ A view is its name, or a button's text; a view in a list row is <list>[<row>].<n
 				if (e is VisualElement ve && !ve.IsVisible)
 					return;
 				if (e is View view)
-					found.Add ((prefix + (names.TryGetValue (view, out var n) ? n : Text (view) ?? view.GetType ().Name), view));
+					found.Add ((prefix + (names.TryGetValue (view, out var n) ? n : view is Switch ? "switch" : Text (view) ?? view.GetType ().Name), view));
 				if (e is ListView list) {
 					var cells = Rows (list);
 					for (int i = 0; i < cells.Count; i++)
