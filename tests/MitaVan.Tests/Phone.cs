@@ -56,6 +56,9 @@ namespace MitaVan.Tests
 		}
 
 		protected string Screen => Device.Screen ();
+		protected View V (string name) => Device.Views ().First (v => v.Name == name).View;
+		protected string LabelText (string name) => ((Label) V (name)).Text;
+		protected SQLite.SQLiteConnection Db => new SQLite.SQLiteConnection (Path.Combine (Folder, "Documents", "MySQLiteDB.db3"), true);
 		protected Page Top => AndroidDevice.Device.Top ();
 		protected string Alert => Forms.Alerts.Count == 0 ? null : Forms.Alerts [0].Message;
 
