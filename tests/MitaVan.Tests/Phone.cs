@@ -32,9 +32,10 @@ namespace MitaVan.Tests
 			l.Stop ();
 			Portal = new PortalServer (port, Path.Combine (AppContext.BaseDirectory, "seed.json"));
 			Portal.Start ();
+			while (Forms.Alerts.Count > 0)
+				Forms.Answer (false);
 			Phone.Main.RunUntilIdle (100);
 			Forms.Timers.Clear ();
-			Forms.Alerts.Clear ();
 			Phone.Notifications.Clear ();
 			Phone.OpenedUris.Clear ();
 			Phone.NetworkOn = Phone.GpsOn = Phone.HasCamera = true;
