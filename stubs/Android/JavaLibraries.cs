@@ -147,7 +147,7 @@ namespace Firebase.JobDispatcher
 		public string Tag { get; set; }
 	}
 
-	public class Job : Java.Lang.Object, IJobParameters
+	public class Job : Java.Lang.Object
 	{
 		public string Tag { get; internal set; }
 		public Type Service { get; internal set; }
