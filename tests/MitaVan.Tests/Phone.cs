@@ -72,6 +72,9 @@ namespace MitaVan.Tests
 		{
 			Launch ();
 			SaveProfile (user, password);
+			Do ("tap Refresh Location");
+			while (Forms.Alerts.Count > 0)
+				Do ("ok");
 			Do ("tap btnLogin");
 		}
 
