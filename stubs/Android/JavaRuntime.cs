@@ -77,7 +77,7 @@ namespace StandIn
 		static JavaVM () => AndroidJob.Register ();
 
 		/// <summary>A new Java object of the callable wrapper class of a managed type.</summary>
-		public static IntPtr NewPeerClassInstance (Type type, string bound = null) => New (JavaName (type)).Handle;
+		public static IntPtr NewPeerClassInstance (Type type) => New (JavaName (type)).Handle;
 
 		/// <summary>A managed object's Java side, as its callable wrapper would make it.</summary>
 		public static IntPtr NewPeer (Java.Lang.Object peer)
@@ -106,8 +106,6 @@ namespace StandIn
 			}
 			return "java/lang/Object";
 		}
-
-		public static object Box (IntPtr handle) => Get (handle);
 
 		public static IntPtr Handle (object value)
 		{
@@ -429,7 +427,7 @@ namespace Java.Interop
 			JavaVM.Call (self.Handle, id, JavaVM.Args (id, (long*) args), @virtual, @virtual ? null : members.JniPeerTypeName);
 
 		public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) =>
-			new JniObjectReference (JavaVM.NewPeerClassInstance (declaringType, members.JniPeerTypeName));
+			new JniObjectReference (JavaVM.NewPeerClassInstance (declaringType));
 
 		public void FinishCreateInstance (string constructorSignature, IJavaObject self, JniArgumentValue* parameters) =>
 			JavaVM.Call (self.Handle, "<init>." + constructorSignature, JavaVM.Args (constructorSignature, (long*) parameters), false, members.JniPeerTypeName);
@@ -532,7 +530,6 @@ namespace Java.Lang
 	public abstract class Enum : Object
 	{
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public string Name () => (string) JavaVM.Get (Handle).Value;
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]

@@ -1,7 +1,6 @@
 // The device stand-in: launches the activity marked as launcher as Android does, then prints its
 // screen as text and takes the user's touches as typed commands (see Help below).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;

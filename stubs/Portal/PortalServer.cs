@@ -73,8 +73,6 @@ namespace Portal
 			listener.Prefixes.Add (BaseUrl + "/");
 		}
 
-		public IEnumerable<User> Users => seed.users;
-
 		public void Start ()
 		{
 			listener.Start ();
