@@ -86,8 +86,9 @@ namespace MitaVan
 
                     if (userData.EnabledFingerPrintSecurity)
                     {
-                        // Not awaited, so the constructor returns with MainPage still unset; the
-                        // page is assigned once the fingerprint prompt ends.
+                        // Not awaited: a blank page holds the window until the fingerprint
+                        // prompt ends and the sign-in page is assigned.
+                        MainPage = new ContentPage();
                         ValidateFIngerprint();
                     }
                     else
@@ -107,33 +108,39 @@ namespace MitaVan
 
         /// <summary>
         /// Shows the sign-in screen after a successful scan, or when the device has no fingerprint
-        /// support.
+        /// support, the scan ends in an error, or the fingerprint API fails.
         /// </summary>
         public async void ValidateFIngerprint()
         {
-            if (await Plugin.Fingerprint.CrossFingerprint.Current.IsAvailableAsync())
+            try
             {
-
-                Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResult result;
-                // Canceled and Failed also differ from NotAvailable, so the prompt repeats on
-                // every result except success or NotAvailable.
-                do
+                if (await Plugin.Fingerprint.CrossFingerprint.Current.IsAvailableAsync())
                 {
-                    result = await Plugin.Fingerprint.CrossFingerprint.Current.AuthenticateAsync("Please place your finger on fingerprint scanner to unlock.");
-                    if(result.Authenticated == true)
-                    {
-                        MainPage = new loginPage();
-                        return;
-                    }
 
-                } while (result.Status == Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.Canceled ||
-                       result.Status == Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.Failed
-                      || result.Status != Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.NotAvailable);
+                    Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResult result;
+                    // The prompt repeats only after a cancelled or failed scan.
+                    do
+                    {
+                        result = await Plugin.Fingerprint.CrossFingerprint.Current.AuthenticateAsync("Please place your finger on fingerprint scanner to unlock.");
+                        if(result.Authenticated == true)
+                        {
+                            MainPage = new loginPage();
+                            return;
+                        }
+
+                    } while (result.Status == Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.Canceled ||
+                           result.Status == Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.Failed
+                          && result.Status != Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.NotAvailable);
               
-                    // Reached only when the last status is NotAvailable.
+                        // Reached when the last status is neither Canceled nor Failed.
+                        MainPage = new loginPage();
+                }
+                else
+                {
                     MainPage = new loginPage();
+                }
             }
-            else
+            catch (Exception)
             {
                 MainPage = new loginPage();
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using Xamarin.Forms;
@@ -58,7 +59,7 @@ namespace MitaVan
                 {
                     new serviceParam{paramName="clientAlias", paramValue = App.userData.clientName.ToString() },
                     new serviceParam{paramName="EmpId", paramValue = App.UserProfile.empId.ToString() },
-                    new serviceParam{paramName="Date", paramValue = SelectPunchDate.Date.ToString("dd/MMM/yyyy") }
+                    new serviceParam{paramName="Date", paramValue = SelectPunchDate.Date.ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture) }
                 };
 
                 String resData = hm.callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "GetPunchRecords", myparam);
@@ -156,8 +157,8 @@ namespace MitaVan
 
             String resData = hm.callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "SavePunchTime", myparam);
 
-            // Order matters: "1:" and "0:" are checked before the bare "0", since any response
-            // containing "0:" also contains "0".
+            // "1:" and "0:" replies carry the portal's message; a bare "0" means punching from
+            // mobile is not allowed.
             if (resData.Contains("1:"))
             {
                 await DisplayAlert(App.appName, resData.Replace("1:", ""), "OK");
@@ -166,7 +167,7 @@ namespace MitaVan
             {
                 await DisplayAlert(App.appName, resData.Replace("0:", ""), "OK");
             }
-            else if (resData.Contains("0"))
+            else if (resData.Trim() == "0")
             {
                 await DisplayAlert(App.appName, "Sorry, you are not allowed to punch time from mobile.", "OK");
             }

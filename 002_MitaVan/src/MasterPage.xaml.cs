@@ -21,6 +21,7 @@ namespace MitaVan
         SQLiteConnection _sqLiteConnection;
         bool ShowFingerprintForIOS;
         bool ShowLogout = true;
+        bool isLocationTimerStarted;
 
         public MasterPage ()
 		{
@@ -56,7 +57,7 @@ namespace MitaVan
             lblUserName.Text = "Hi" + ((App.UserProfile.nickName.Trim() == "") ? ", " + full_name : ", " + App.UserProfile.nickName.Trim());
 
             //***Set profile Photo**********************************
-            string imgPath = ((Object)App.UserProfile.photoURL).ToString();
+            string imgPath = App.UserProfile.photoURL;
             if (imgPath != null && imgPath != "")
             {
                 if (App.userData.clientName != "")
@@ -86,6 +87,9 @@ namespace MitaVan
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+            if (isLocationTimerStarted)
+                return;
+            isLocationTimerStarted = true;
             try
             {
                 Device.StartTimer(TimeSpan.FromMinutes(App.gpsUpdateIntervalInMin),
@@ -204,6 +208,7 @@ namespace MitaVan
                     if (!CrossConnectivity.Current.IsConnected)
                     {
                         DisplayAlert(App.appName, "It seems you are offline. Please enable internet and try again.", "OK");
+                        listView.SelectedItem = null;
                         return;
                     }
 
@@ -244,6 +249,7 @@ namespace MitaVan
                     if (!CrossConnectivity.Current.IsConnected)
                     {
                         DisplayAlert(App.appName, "It seems you are offline. Please enable internet and try again.", "OK");
+                        listView.SelectedItem = null;
                         return;
                     }
 
@@ -255,7 +261,7 @@ namespace MitaVan
                             methods m = new methods();
 
                             // Post Location
-                            m.sendCurrentLocation("Logout_Post");
+                            await m.sendCurrentLocation("Logout_Post");
 
                             // Get Logout Page Info from the Portal
                             bool showLogoutPage = m.check_If_Logout_Page_Is_To_Be_Shown();
@@ -297,6 +303,7 @@ namespace MitaVan
                                 App.userData.autoLogin = false;
                                 App.userData.rememberPWD = false;
                                 _sqLiteConnection.Update(App.userData);
+                                _sqLiteConnection.Execute("UPDATE userInfo SET userPassword='' WHERE ID=?;", App.userData.ID);
                                 Application.Current.MainPage = new loginPage();
                             }
                         }
@@ -312,6 +319,7 @@ namespace MitaVan
                     if (!CrossConnectivity.Current.IsConnected)
                     {
                         DisplayAlert(App.appName, "It seems you are offline. Please enable internet and try again.", "OK");
+                        listView.SelectedItem = null;
                         return;
                     }
 

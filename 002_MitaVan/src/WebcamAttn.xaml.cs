@@ -139,6 +139,7 @@ namespace MitaVan
 
 				// The whole photo is read into memory in one call, with its length cast to int.
 				imageString = System.Convert.ToBase64String(reader.ReadBytes((int)stream.Length));
+				reader.Dispose();
 
 				// The image source opens its own stream because the first one was used up by the
 				// base64 read.

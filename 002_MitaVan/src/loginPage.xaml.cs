@@ -247,6 +247,9 @@ namespace MitaVan
 
                 Device.StartTimer(TimeSpan.FromMinutes(App.gpsPostIntervalInMin), (() =>
                 {
+                    // A later sign-in has its own timer.
+                    if (App.userData != userData)
+                        return false;
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         hm.sendCurrentLocation("");
@@ -263,6 +266,8 @@ namespace MitaVan
                 _sqLiteConnection.DropTable<userInfo>();
                 _sqLiteConnection.CreateTable<userInfo>();
                 _sqLiteConnection.Insert(userData);
+                if (!userData.rememberPWD)
+                    _sqLiteConnection.Execute("UPDATE userInfo SET userPassword='' WHERE ID=?;", userData.ID);
 
                 _sqLiteConnection.DropTable<userProfile>();
                 _sqLiteConnection.CreateTable<userProfile>();

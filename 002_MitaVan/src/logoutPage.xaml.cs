@@ -28,6 +28,8 @@ namespace MitaVan
 				App.userData.autoLogin = false;
 				_sqLiteConnection = DependencyService.Get<ISQLite>().GetConnection();
 				_sqLiteConnection.Update(App.userData);
+				if (!App.userData.rememberPWD)
+					_sqLiteConnection.Execute("UPDATE userInfo SET userPassword='' WHERE ID=?;", App.userData.ID);
 
                 //get Latest position
                 methods mf = new methods();

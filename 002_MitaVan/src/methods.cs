@@ -1,8 +1,10 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Threading.Tasks;
 
 using SQLite;
 
@@ -48,7 +50,7 @@ namespace MitaVan
 
             }
 
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             // SET HEADER //
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("text/xml"));
             httpClient.DefaultRequestHeaders.Add("SOAPAction", "http://tempuri.org/" + methodName);
@@ -87,7 +89,7 @@ namespace MitaVan
 
         //Cross Platform Location Sharing
 
-        public string sendCurrentLocation(string recType)     //recType is used to Specify recType in the AttendanceGPS_Log Table//
+        public async Task<string> sendCurrentLocation(string recType)     //recType is used to Specify recType in the AttendanceGPS_Log Table//
         {
             string strResult = "";
 
@@ -104,8 +106,8 @@ namespace MitaVan
 
                 for (int i = 0; i <= 2; i++)
                 {
-                    getCurrentLocation();
-                    getAddressFromLatLon();
+                    await getCurrentLocation();
+                    await getAddressFromLatLon();
                 }
             }
               
@@ -283,20 +285,20 @@ namespace MitaVan
         }
 
 
-        public async void refreshLocationData(int loopCount) {
+        public async Task refreshLocationData(int loopCount) {
 
             for (int i = 0; i <= loopCount - 1; i++)
             {
 
-                getCurrentLocation();
-                getAddressFromLatLon();
+                await getCurrentLocation();
+                await getAddressFromLatLon();
             }
 
         }
 
 
 
-        public async void getCurrentLocation() {
+        public async Task getCurrentLocation() {
 
             try
             {
@@ -304,8 +306,8 @@ namespace MitaVan
 
                 var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10));
 
-                App.latitude = position.Latitude.ToString();
-                App.longitude = position.Longitude.ToString();
+                App.latitude = position.Latitude.ToString(CultureInfo.InvariantCulture);
+                App.longitude = position.Longitude.ToString(CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -313,7 +315,7 @@ namespace MitaVan
 
          }
 
-        public async void getAddressFromLatLon() {
+        public async Task getAddressFromLatLon() {
             try
             {
                 string fullAddress = "";
@@ -326,12 +328,13 @@ namespace MitaVan
                     
                     try { 
 
-                        var locationReturn_Latetude = Convert.ToDouble(App.latitude);
-                        var locationReturn_Longitude = Convert.ToDouble(App.longitude);
+                        var locationReturn_Latetude = Convert.ToDouble(App.latitude, CultureInfo.InvariantCulture);
+                        var locationReturn_Longitude = Convert.ToDouble(App.longitude, CultureInfo.InvariantCulture);
 
                         var locationReturn = await DependencyService.Get<IReverseGeocode>().ReverseGeoCodeLatLonAsync(locationReturn_Latetude, locationReturn_Longitude);
                         if (locationReturn == null)
                         {
+                            App.curAddress = fullAddress;
                             return;
                         }
 
@@ -396,8 +399,6 @@ namespace MitaVan
 
             if (result.IndexOf("errInfo") != -1)
             {
-                App.isLoggedIn = true;
-
                 //Get Data Into XML For User Validation//
                 var xmlData = XDocument.Parse("<Get_MobileApp_UserInfoResult>" + result + "</Get_MobileApp_UserInfoResult>");
 
@@ -408,8 +409,8 @@ namespace MitaVan
                 {
                     info.errInfo = xe.Element("errInfo").Value.ToString();
                     info.uLogId = "&" + xe.Element("uLogId").Value.ToString();   //Always Put a Ampersand before this , as this value always get appended in API request.
-                    info.userId = Convert.ToInt16(xe.Element("userId").Value.ToString());
-                    info.empId = Convert.ToInt16(xe.Element("empId").Value.ToString());
+                    info.userId = Convert.ToInt32(xe.Element("userId").Value.ToString());
+                    info.empId = Convert.ToInt32(xe.Element("empId").Value.ToString());
                     info.empCode = xe.Element("empCode").Value.ToString();
                     info.empName = xe.Element("empName").Value.ToString();
                     info.nickName = xe.Element("nickName").Value.ToString();
@@ -428,7 +429,7 @@ namespace MitaVan
                     }
 
                     //set UserId - use for Test Notification
-                    userData.UserId = Convert.ToInt16(xe.Element("userId").Value.ToString());
+                    userData.UserId = Convert.ToInt32(xe.Element("userId").Value.ToString());
                 }
 
                 if (info.errInfo.Trim() != "")
@@ -439,6 +440,7 @@ namespace MitaVan
                 }
 
 
+                App.isLoggedIn = true;
                 App.UserProfile = info;
                 App.userData = userData;
 
@@ -491,7 +493,7 @@ namespace MitaVan
                 param1[3] = new serviceParam();
                 param1[3].paramName = "MobileCurrentDate";
 
-                param1[3].paramValue = System.DateTime.Now.Date.ToString("dd/MMM/yyyy");
+                param1[3].paramValue = System.DateTime.Now.Date.ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
 
 
                     //Create Table If not Exists
@@ -504,7 +506,7 @@ namespace MitaVan
 
 
                 //Get Total Count
-                if (!strResult.Contains("0:"))
+                if (strResult.Trim() != "" && !strResult.StartsWith("0:"))
                 {
                     App.TodaysNotificationCount = Convert.ToInt16(strResult.Split(new Char[] { '|' }).Length);
                 }
@@ -549,7 +551,7 @@ namespace MitaVan
 
                     if (result.Substring(0, 2).ToUpper() == "1:")
                     {
-                        result = result.Replace("1:", "");
+                        result = result.Substring(2);
                         App.clientAppURL = result;
                     }
                 }

@@ -66,7 +66,7 @@ namespace MitaVan
             }
         }
 
-        private void PostMyLocation_clicked(Object sender, EventArgs e)
+        private async void PostMyLocation_clicked(Object sender, EventArgs e)
         {
             try
             {
@@ -79,7 +79,7 @@ namespace MitaVan
                 methods m = new methods();
 
                 // Send current GPS data to the portal
-                string responseString = m.sendCurrentLocation("Manual_Post");
+                string responseString = await m.sendCurrentLocation("Manual_Post");
                 DisplayAlert(App.appName, responseString, "OK");
 
                 lblPostFrequency.Text = "Auto-posintg interval: every " + App.gpsPostIntervalInMin.ToString() + " min.";

@@ -91,7 +91,7 @@ namespace MitaVan
 
         public override string ToString()
         {
-            return String.Format("appURL : {0}, clientName : {1}, userName : {2}, userPassword : {3}, rememberPWD : {4}, autoLogin : {5}, UserId : {6},EnabledFingerPrintSecurity : {7},GeoPunchDataInterval :{8}", appURL, clientName, userName, userPassword, rememberPWD, autoLogin, UserId, EnabledFingerPrintSecurity, GeoPunchDataInterval);
+            return String.Format("appURL : {0}, clientName : {1}, userName : {2}, rememberPWD : {3}, autoLogin : {4}, UserId : {5},EnabledFingerPrintSecurity : {6},GeoPunchDataInterval :{7}", appURL, clientName, userName, rememberPWD, autoLogin, UserId, EnabledFingerPrintSecurity, GeoPunchDataInterval);
         }
     }
 }

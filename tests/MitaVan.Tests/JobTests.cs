@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Firebase.JobDispatcher;
@@ -36,8 +37,9 @@ namespace MitaVan.Tests
 		[Fact]
 		public void SignIn_OpensMenuPostsLoginLocationAndCountsEvents ()
 		{
-			SignIn ();
+			SignIn (remember: false);
 			Do ("menu");
+			Assert.Equal ("", Db.Table<userInfo> ().Single ().userPassword);
 			Assert.Equal ("Hi, Asha", LabelText ("lblUserName"));
 			Assert.StartsWith ("Gateway of India", LabelText ("lblAddress"));
 			Assert.Contains ("listView[3].Post Log", Device.Views ().Select (v => v.Name));
@@ -71,10 +73,11 @@ namespace MitaVan.Tests
 		public void PunchTime_PostsAPunchAndListsTheDay ()
 		{
 			SignIn ();
+			CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
 			Do ("menu", "select listView 4", "tap Post My Location");
 			Assert.StartsWith ("Punch time saved for Asha Rao", Alert);
 			Do ("ok", "tap btnShowGeoLogs");
-			Assert.Single (Portal.Punches);
+			Assert.Equal ("18.922", Portal.Punches.Single ().Latitude);
 			Assert.Contains ("timelineListView[0].Punch", Device.Views ().Select (v => v.Name));
 		}
 
@@ -100,6 +103,7 @@ namespace MitaVan.Tests
 			Assert.Equal ("Logout_Post", Portal.Locations.Last ().RecType);
 			var row = Db.Table<userInfo> ().Single ();
 			Assert.False (row.autoLogin || row.rememberPWD);
+			Assert.Equal ("", row.userPassword);
 		}
 
 		[Fact]

@@ -68,13 +68,15 @@ namespace MitaVan.Tests
 			Do ("type txtAppURL " + Portal.BaseUrl, "type txtUsername " + user, "type txtPassword " + password, "tap Save");
 
 		/// <summary>From a first run to the menu page of a signed-in user.</summary>
-		protected void SignIn (string user = "asha", string password = "asha@123")
+		protected void SignIn (string user = "asha", string password = "asha@123", bool remember = true)
 		{
 			Launch ();
 			SaveProfile (user, password);
 			Do ("tap Refresh Location");
 			while (Forms.Alerts.Count > 0)
 				Do ("ok");
+			if (!remember)
+				Do ("toggle optRememberMe");
 			Do ("tap btnLogin");
 		}
 

@@ -29,6 +29,7 @@ namespace MitaVan.Tests
 			SignIn ("asha", "wrong");
 			Assert.IsType<loginPage> (Top);
 			Assert.Equal ("Invalid username or password. Please verify if details in the profile page are correct.", Alert);
+			Assert.False (App.isLoggedIn);
 		}
 
 		[Fact]
@@ -62,14 +63,14 @@ namespace MitaVan.Tests
 			Phone.GpsOn = false;
 			SignIn ();
 			var m = new methods ();
-			Assert.Equal ("Record Skipped (Location data not found)", m.sendCurrentLocation ("Manual_Post"));
+			Assert.Equal ("Record Skipped (Location data not found)", m.sendCurrentLocation ("Manual_Post").Result);
 			Phone.GpsOn = true;
 			m.refreshLocationData (1);
-			Assert.Equal ("Address posted as: " + App.curAddress, m.sendCurrentLocation ("Manual_Post"));
+			Assert.Equal ("Address posted as: " + App.curAddress, m.sendCurrentLocation ("Manual_Post").Result);
 			Assert.Contains ("Apollo Bandar", App.curAddress);
-			Assert.Equal ("Record Skipped (Location Unchanged)", m.sendCurrentLocation ("Manual_Post"));
+			Assert.Equal ("Record Skipped (Location Unchanged)", m.sendCurrentLocation ("Manual_Post").Result);
 			App.isLoggedIn = false;
-			Assert.Equal ("Record Skipped (Not Logged-In)", m.sendCurrentLocation ("Manual_Post"));
+			Assert.Equal ("Record Skipped (Not Logged-In)", m.sendCurrentLocation ("Manual_Post").Result);
 			Assert.Single (Portal.Locations);
 		}
 
@@ -77,7 +78,7 @@ namespace MitaVan.Tests
 		public void UserWithoutGpsTrackingPostsNothing ()
 		{
 			SignIn ("ravi", "ravi@123");
-			Assert.Equal ("GPS Posting is not allowed", new methods ().sendCurrentLocation ("Manual_Post"));
+			Assert.Equal ("GPS Posting is not allowed", new methods ().sendCurrentLocation ("Manual_Post").Result);
 			Assert.Empty (Portal.Locations);
 		}
 
@@ -168,8 +169,9 @@ namespace MitaVan.Tests
 		[Fact]
 		public void APortalLogoutPageLeavesOnlyExitInTheMenu ()
 		{
-			SignIn ("ravi", "ravi@123");
+			SignIn ("ravi", "ravi@123", false);
 			Do ("menu", "select listView 4", "yes");
+			Assert.Equal ("", Db.Table<userInfo> ().Single ().userPassword);
 			var web = (WebView) V ("webView");
 			Assert.Equal ("Logged out", Forms.Loaded [web].Title);
 			Assert.Single (Portal.SignedOut);
