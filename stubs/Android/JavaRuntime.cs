@@ -336,17 +336,14 @@ namespace Android.Runtime
 		public static IntPtr CallStaticObjectMethod (IntPtr kls, IntPtr id) => JavaVM.Handle (CallStatic (id, null));
 		public static IntPtr CallStaticObjectMethod (IntPtr kls, IntPtr id, JValue* args) => JavaVM.Handle (CallStatic (id, args));
 
-		public static IntPtr NewObject (IntPtr kls, IntPtr id, JValue* args)
-		{
-			var m = JavaVM.Method (id);
-			var o = JavaVM.New (m.Class);
-			JavaVM.Call (o.Handle, m.Member, JavaVM.Args (m.Member, (long*) args), false);
-			return o.Handle;
-		}
-
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* args) => JavaVM.NewPeerClassInstance (type);
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* args) { }
-		public static void FinishCreateInstance (IntPtr instance, IntPtr kls, IntPtr ctor, JValue* args) { }
+		public static IntPtr StartCreateInstance (IntPtr kls, IntPtr ctor, JValue* args) => JavaVM.New (JavaVM.Method (ctor).Class).Handle;
+		public static void FinishCreateInstance (IntPtr instance, IntPtr kls, IntPtr ctor, JValue* args)
+		{
+			var m = JavaVM.Method (ctor);
+			JavaVM.Call (instance, m.Member, JavaVM.Args (m.Member, (long*) args), false);
+		}
 
 		public static Array GetArray (IntPtr array, JniHandleOwnership transfer, Type elementType)
 		{

@@ -70,7 +70,7 @@ namespace Com.Evernote.Android.Job.V26 {
 				if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
 					id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
 				SetHandle (
-						global::Android.Runtime.JNIEnv.NewObject (class_ref, id_ctor_Landroid_content_Context_, __args),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
 			} finally {
@@ -104,7 +104,7 @@ namespace Com.Evernote.Android.Job.V26 {
 				if (id_ctor_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 					id_ctor_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/lang/String;)V");
 				SetHandle (
-						global::Android.Runtime.JNIEnv.NewObject (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, __args),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, __args);
 			} finally {
