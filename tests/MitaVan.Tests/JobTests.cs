@@ -136,6 +136,7 @@ namespace MitaVan.Tests
 		public void BackgroundReminders_NotifyEachNewReminderOncePerDay ()
 		{
 			SignIn ();
+			CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
 			Do ("jobs");
 			Assert.Equal (new [] { "Birthday", "Training" }, Phone.Notifications.Select (n => n.Title.Trim ()).OrderBy (t => t));
 			Assert.Equal (2, Db.Table<MitaVan.Notification.NotificationInfo> ().Count ());

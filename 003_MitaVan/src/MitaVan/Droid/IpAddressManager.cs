@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Net.Sockets;
 
 using Android.Content.PM;
 using System.Net;
@@ -17,9 +19,9 @@ namespace MitaVan.Droid
             IPAddress[] ipAddresses = Dns.GetHostAddresses(Dns.GetHostName());
             if (ipAddresses != null)
             {
-                // Takes whichever address the resolver lists first, which may be loopback or IPv6;
-                // an empty array throws here.
-                var address = ipAddresses[0];
+                // Prefers an IPv4 address that is not loopback, else the first one listed; null
+                // when there is none.
+                var address = ipAddresses.FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)) ?? ipAddresses.FirstOrDefault();
                 return address?.ToString();
             }
 

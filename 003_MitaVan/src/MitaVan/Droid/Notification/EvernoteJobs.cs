@@ -6,6 +6,7 @@ using MitaVan.Notification;
 using Plugin.Connectivity;
 using SQLite;
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace MitaVan.Droid.Notification
@@ -30,7 +31,7 @@ namespace MitaVan.Droid.Notification
             {
                 if (CrossConnectivity.Current.IsConnected)
                 {
-                    SQLiteConnection conn = GetConnection();
+                    using SQLiteConnection conn = GetConnection();
                     int recCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM userInfo");
                     if (recCount > 0)
                     {
@@ -45,15 +46,15 @@ namespace MitaVan.Droid.Notification
                     methodParameters[0] = new serviceParam(); methodParameters[0].paramName = "eventType"; methodParameters[0].paramValue = "refresh";
                     methodParameters[1] = new serviceParam(); methodParameters[1].paramName = "EmpId"; methodParameters[1].paramValue = AndroidAppData._notificationUserData.UserId.ToString();
                     methodParameters[2] = new serviceParam(); methodParameters[2].paramName = "ClientAbbr"; methodParameters[2].paramValue = AndroidAppData._notificationUserData.clientName;
-                    methodParameters[3] = new serviceParam(); methodParameters[3].paramName = "MobileCurrentDate"; methodParameters[3].paramValue = DateTime.Now.Date.ToString("dd/MMM/yyyy");
+                    methodParameters[3] = new serviceParam(); methodParameters[3].paramName = "MobileCurrentDate"; methodParameters[3].paramValue = DateTime.Now.Date.ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
 
                     App.TodaysNotificationStr = "";
                     string result = MainJob.callWebService(AndroidAppData._notificationUserData.appURL + "/WebServices/HRMWebservice.asmx",
                         "RefreshEventReminderList_ForMobile", methodParameters);
 
-                    // Same reply rules as MainJob: "0:" anywhere skips the update, and a malformed
+                    // Same reply rules as MainJob: a leading "0:" skips the update, and a malformed
                     // entry ends the run.
-                    if (!result.Contains("0:"))
+                    if (!result.StartsWith("0:"))
                     {
                         string notifyTitle = "", notifyContent = "";
                         string[] lenStrArray = result.Split('|');

@@ -1,6 +1,7 @@
 namespace MitaVan.Droid.Notification
 {
     using System;
+    using System.Globalization;
     using Android.App;
     using Android.Content;
     using Android.OS;
@@ -29,7 +30,7 @@ namespace MitaVan.Droid.Notification
                 // When offline nothing is fetched or shown; the job still finishes normally.
                 if (CrossConnectivity.Current.IsConnected)
                 {
-                    SQLiteConnection conn = GetConnection();
+                    using SQLiteConnection conn = GetConnection();
                     // Only row key 1 is read. SQLite-net Get throws if that row is missing, and
                     // the outer catch then ends the run.
                     int recCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM userInfo");
@@ -49,9 +50,9 @@ namespace MitaVan.Droid.Notification
                     methodParameters[0] = new serviceParam(); methodParameters[0].paramName = "eventType"; methodParameters[0].paramValue = "refresh";
                     methodParameters[1] = new serviceParam(); methodParameters[1].paramName = "EmpId"; methodParameters[1].paramValue = AndroidAppData._notificationUserData.UserId.ToString();
                     methodParameters[2] = new serviceParam(); methodParameters[2].paramName = "ClientAbbr"; methodParameters[2].paramValue = AndroidAppData._notificationUserData.clientName;
-                    // The same "dd/MMM/yyyy" text is used for EventDate below, so the server date
-                    // and the stored rows compare equal. MMM follows the device culture.
-                    methodParameters[3] = new serviceParam(); methodParameters[3].paramName = "MobileCurrentDate"; methodParameters[3].paramValue = DateTime.Now.Date.ToString("dd/MMM/yyyy");
+                    // The portal reads the date as English "dd/MMM/yyyy" text, whatever the device
+                    // culture; the stored EventDate rows below keep the device culture's text.
+                    methodParameters[3] = new serviceParam(); methodParameters[3].paramName = "MobileCurrentDate"; methodParameters[3].paramValue = DateTime.Now.Date.ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture);
 
                     // Cleared first because ShowNotification shows exactly what this run appends
                     // here.
@@ -59,9 +60,9 @@ namespace MitaVan.Droid.Notification
                     string result = callWebService(AndroidAppData._notificationUserData.appURL + "/WebServices/HRMWebservice.asmx",
                         "RefreshEventReminderList_ForMobile", methodParameters);
 
-                    // callWebService marks exceptions with a "0:" prefix, so any reply containing
+                    // callWebService marks exceptions with a "0:" prefix, so a reply starting with
                     // "0:" skips the whole update.
-                    if (!result.Contains("0:"))
+                    if (!result.StartsWith("0:"))
                     {
                         string notifyTitle = "", notifyContent = "";
                         // Reply entries are "title,content" joined by '|', e.g. "A,B|C,D" gives
@@ -186,7 +187,7 @@ namespace MitaVan.Droid.Notification
                         Android.Support.V4.App.NotificationCompat.Builder builder = new Android.Support.V4.App.NotificationCompat.Builder(this, "MitaVan")
                             .SetAutoCancel(true)
                             .SetContentTitle(notifyTitle)
-                            .SetSmallIcon(2131165480)
+                            .SetSmallIcon(Resource.Drawable.logo)
                             .SetContentText(notifyContent)
                             .SetContentIntent(pendingIntent)
                             .SetDefaults(NotificationCompat.DefaultSound | NotificationCompat.DefaultVibrate)
@@ -231,7 +232,7 @@ namespace MitaVan.Droid.Notification
                 }
             }
 
-            var httpClient = new System.Net.Http.HttpClient();
+            using var httpClient = new System.Net.Http.HttpClient();
             httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("text/xml"));
             // The SOAPAction value must be the tempuri.org namespace plus the method name used in
             // the body.
@@ -286,8 +287,8 @@ namespace MitaVan.Droid.Notification
                     id = MainJob.callWebService(appURL.Trim() + "/WebService/HRMWebservice.asmx", "get_Client_App_URL", methodParameters1);
                     if (id.Substring(0, 2).ToUpper() == "1:")
                     {
-                        // Replace strips every "1:" in the reply, not only the leading one.
-                        id = id.Replace("1:", "");
+                        // Only the leading "1:" is cut off.
+                        id = id.Substring(2);
                         AndroidAppData._notificationUserData.appURL = id;
                     }
                 }
