@@ -42,34 +42,4 @@ namespace MitaVan
 		public bool IsAutoLoginMenu { set; get; }
 		public bool IsToggledAutoLogin { set; get; }
 	}
-
-	/// <summary>
-	/// The constructor sets only FileSaved, and Path stays empty unless it is assigned later.
-	/// </summary>
-	public class DownloadEventArgs : EventArgs
-	{
-		public bool FileSaved;
-		public string Path = "";
-
-		public DownloadEventArgs(bool fileSaved)
-		{
-			FileSaved = fileSaved;
-		}
-	}
-
-	/// <summary>
-	/// Every address part starts null until it is assigned.
-	/// </summary>
-	public class LocationAddress
-	{
-		public LocationAddress() { }
-
-		public string Name { get; set; }
-		public string Address1 { get; set; }
-		public string Address2 { get; set; }
-		public string Province { get; set; }
-		public string City { get; set; }
-		public string ZipCode { get; set; }
-		public string Country { get; set; }
-	}
 }
