@@ -57,28 +57,28 @@ namespace MitaVan.Droid.Notification
                     if (!result.StartsWith("0:"))
                     {
                         string notifyTitle = "", notifyContent = "";
-                        string[] lenStrArray = result.Split('|');
-                        if (lenStrArray.Length > 0)
+                        string[] reminders = result.Split('|');
+                        if (reminders.Length > 0)
                         {
-                            for (int i = 0; i < lenStrArray.Length; i++)
+                            for (int i = 0; i < reminders.Length; i++)
                             {
                                 int notificationId = ((i + 1) * 1000);
-                                string[] lenStrArray1 = lenStrArray[i].Split(',');
+                                string[] reminder = reminders[i].Split(',');
 
-                                notifyTitle = lenStrArray1[0];
-                                notifyContent = lenStrArray1[1];
+                                notifyTitle = reminder[0];
+                                notifyContent = reminder[1];
 
                                 // Keeps only today's rows so the duplicate check matches today's
                                 // reminders only.
                                 conn.Execute("DELETE FROM NotificationInfo WHERE EventDate!='" + DateTime.Now.Date.ToString("dd/MMM/yyyy") + "'");
 
-                                int isApportionExist = conn.ExecuteScalar<int>("SELECT Count(*) FROM NotificationInfo Where UserId=? and MainHeading=? and Content=? and EventDate=?",
+                                int storedCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM NotificationInfo Where UserId=? and MainHeading=? and Content=? and EventDate=?",
                                    AndroidAppData._notificationUserData.UserId, notifyTitle, notifyContent,
                                    DateTime.Now.Date.ToString("dd/MMM/yyyy"));
 
                                 // Only reminders not yet stored today are notified, once per day
                                 // across runs.
-                                if (isApportionExist == 0)
+                                if (storedCount == 0)
                                 {
                                     NotificationInfo alert = new NotificationInfo();
                                     alert.MainHeading = notifyTitle;

@@ -68,16 +68,16 @@ namespace MitaVan.Droid.Notification
                         // Reply entries are "title,content" joined by '|', e.g. "A,B|C,D" gives
                         // two reminders. An entry without a comma makes [1] throw and ends the
                         // run.
-                        string[] lenStrArray = result.Split('|');
-                        if (lenStrArray.Length > 0)
+                        string[] reminders = result.Split('|');
+                        if (reminders.Length > 0)
                         {
-                            for (int i = 0; i < lenStrArray.Length; i++)
+                            for (int i = 0; i < reminders.Length; i++)
                             {
                                 int notificationId = ((i + 1) * 1000);
-                                string[] lenStrArray1 = lenStrArray[i].Split(',');
+                                string[] reminder = reminders[i].Split(',');
 
-                                notifyTitle = lenStrArray1[0];
-                                notifyContent = lenStrArray1[1];
+                                notifyTitle = reminder[0];
+                                notifyContent = reminder[1];
 
                                 // Keeps only today's rows, so the duplicate check below only has
                                 // to match today's reminders.
@@ -86,11 +86,11 @@ namespace MitaVan.Droid.Notification
                                 // A reminder already stored for this user and day was already
                                 // shown, so each one notifies at most once per day across the
                                 // 15-minute runs.
-                                int isApportionExist = conn.ExecuteScalar<int>("SELECT Count(*) FROM NotificationInfo Where UserId=? and MainHeading=? and Content=? and EventDate=?",
+                                int storedCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM NotificationInfo Where UserId=? and MainHeading=? and Content=? and EventDate=?",
                                    AndroidAppData._notificationUserData.UserId, notifyTitle, notifyContent,
                                    DateTime.Now.Date.ToString("dd/MMM/yyyy"));
 
-                                if (isApportionExist == 0)
+                                if (storedCount == 0)
                                 {
                                     NotificationInfo alert = new NotificationInfo();
                                     alert.MainHeading = notifyTitle;
@@ -153,16 +153,16 @@ namespace MitaVan.Droid.Notification
             try
             {
                 string notifyTitle = "", notifyContent = "";
-                string[] lenStrArray = App.TodaysNotificationStr.Split('|');
-                if (lenStrArray.Length > 0)
+                string[] reminders = App.TodaysNotificationStr.Split('|');
+                if (reminders.Length > 0)
                 {
-                    for (int i = 0; i < lenStrArray.Length; i++)
+                    for (int i = 0; i < reminders.Length; i++)
                     {
                         int notificationId = ((i + 1) * 1000);
-                        string[] lenStrArray1 = lenStrArray[i].Split(',');
+                        string[] reminder = reminders[i].Split(',');
 
-                        notifyTitle = lenStrArray1[0];
-                        notifyContent = lenStrArray1[1];
+                        notifyTitle = reminder[0];
+                        notifyContent = reminder[1];
 
                         NotificationManager notificationManager = null;
                         // Channels exist only from API 26; creating an existing channel id again
@@ -274,7 +274,7 @@ namespace MitaVan.Droid.Notification
             // Default is base URL plus "/alias"; it stays in place unless the service returns a
             // "1:" reply.
             AndroidAppData._notificationUserData.appURL = appURL + (clientAlias == "" ? "" : ("/" + clientAlias)); //Default
-            string id = "";
+            string result = "";
             if (clientAlias != "")
             {
                 serviceParam[] methodParameters1 = new serviceParam[1];
@@ -284,17 +284,17 @@ namespace MitaVan.Droid.Notification
                 // default URL set above.
                 try
                 {
-                    id = MainJob.callWebService(appURL.Trim() + "/WebService/HRMWebservice.asmx", "get_Client_App_URL", methodParameters1);
-                    if (id.Substring(0, 2).ToUpper() == "1:")
+                    result = MainJob.callWebService(appURL.Trim() + "/WebService/HRMWebservice.asmx", "get_Client_App_URL", methodParameters1);
+                    if (result.Substring(0, 2).ToUpper() == "1:")
                     {
                         // Only the leading "1:" is cut off.
-                        id = id.Substring(2);
-                        AndroidAppData._notificationUserData.appURL = id;
+                        result = result.Substring(2);
+                        AndroidAppData._notificationUserData.appURL = result;
                     }
                 }
                 catch (Exception)
                 {
-                    id = appURL + (clientAlias == "" ? "" : ("/" + clientAlias));
+                    result = appURL + (clientAlias == "" ? "" : ("/" + clientAlias));
                 }
             }
         }
