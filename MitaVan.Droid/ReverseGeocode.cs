@@ -27,12 +27,11 @@ namespace MitaVan.Droid
             // Asks for at most one result; on some devices this throws when no geocoder service is
             // reachable, and the exception reaches the caller.
             var addresses = await geocoder.GetFromLocationAsync(lat, lon, 1);
-            var checkAddresses = addresses;
 
-            if (checkAddresses.Any())
+            if (addresses.Any())
             {
                 LocationAddress model = new LocationAddress();
-                var address = checkAddresses[0];
+                var address = addresses[0];
 
                 model.Name = address.FeatureName;
 

@@ -57,7 +57,7 @@ namespace MitaVan
                 // 5 March 2024.
                 var myparam = new serviceParam[]
                 {
-                    new serviceParam{paramName="clientAlias", paramValue = App.userData.clientName.ToString() },
+                    new serviceParam{paramName="clientAlias", paramValue = App.userData.clientName },
                     new serviceParam{paramName="EmpId", paramValue = App.UserProfile.empId.ToString() },
                     new serviceParam{paramName="Date", paramValue = SelectPunchDate.Date.ToString("dd/MMM/yyyy", CultureInfo.InvariantCulture) }
                 };

@@ -426,7 +426,7 @@ namespace MitaVan
                     App.userData.autoLogin = ((Switch)sender).IsToggled;
                     ISQLite db = DependencyService.Get<ISQLite>();
                     SQLiteConnection conn = db.GetConnection();
-                    int res = conn.Execute("UPDATE userInfo SET autoLogin=? WHERE UserId=?;", ((Switch)sender).IsToggled, App.userData.UserId);
+                    conn.Execute("UPDATE userInfo SET autoLogin=? WHERE UserId=?;", ((Switch)sender).IsToggled, App.userData.UserId);
                     conn.Close();
                 }
                 catch (Exception ex)

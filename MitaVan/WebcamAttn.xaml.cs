@@ -67,7 +67,7 @@ namespace MitaVan
 				var fParams = new serviceParam[]
 				{
 					new serviceParam() {paramName="clientAlias", paramValue=App.userData.clientName},
-					new serviceParam() { paramName="empCode", paramValue=this.txtEmpCode.Text.ToString()},
+					new serviceParam() { paramName="empCode", paramValue=this.txtEmpCode.Text},
 					new serviceParam() { paramName="userId", paramValue=App.UserProfile.userId.ToString()},
 					new serviceParam() { paramName="strImageBase64String", paramValue=imageString},
 					new serviceParam() { paramName="Remark", paramValue=(this.txtRemark.Text??"").Trim()},
@@ -92,7 +92,7 @@ namespace MitaVan
 			}
 			catch (Exception ex)
 			{
-				this.DisplayAlert(App.appName, ex.Message.ToString(), "OK");
+				this.DisplayAlert(App.appName, ex.Message, "OK");
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace MitaVan
 			catch (Exception exImg)
 			{
 				await DisplayAlert("Error Taking Photo", "Please allow camera access and try again.", "OK");
-				this.lblIpAddress.Text = exImg.Message.ToString();
+				this.lblIpAddress.Text = exImg.Message;
 				return;
 			}
 		}

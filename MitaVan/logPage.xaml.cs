@@ -43,7 +43,7 @@ namespace MitaVan
 
         private void refreshData()
         {
-            var infoTable = _sqLiteConnection.Table<gpsPostLog>().Select(t => t).ToList();
+            var infoTable = _sqLiteConnection.Table<gpsPostLog>().ToList();
             lstLogs.ItemsSource = infoTable;
         }
 
@@ -56,7 +56,7 @@ namespace MitaVan
                 {
                     string[] latlon = addr.Split(':');
                     methods hm = new methods();
-                    hm.viewMap(latlon[0].ToString(), latlon[1].ToString());
+                    hm.viewMap(latlon[0], latlon[1]);
                 }
             } catch(Exception ex)
             {

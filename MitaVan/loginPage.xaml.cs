@@ -127,7 +127,6 @@ namespace MitaVan
         {
             try
             {
-                methods hm = new methods();
                 hm.viewMap(App.latitude,App.longitude);
             }
             catch (Exception ex)
@@ -232,8 +231,6 @@ namespace MitaVan
                 DisplayAlert(App.appName, "Username and Password cannot be left blank.", "OK");
                 return;
             }
-            methods hm = new methods();
-
             userData.userName = txtUsername.Text.Trim();
             userData.userPassword = txtPassword.Text.Trim();
             userData.rememberPWD = optRememberMe.IsToggled;

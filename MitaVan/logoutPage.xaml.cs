@@ -38,8 +38,7 @@ namespace MitaVan
                 mf.getAddressFromLatLon();
 
 
-                string strParam = "";
-				strParam = "?Lat=" + App.latitude + "&Lon=" + App.longitude;
+                string strParam = "?Lat=" + App.latitude + "&Lon=" + App.longitude;
 				var webpage = App.clientAppURL + "/00_Common/Logout_mobile.aspx" + strParam;
                 
 

@@ -218,7 +218,7 @@ namespace MitaVan
             info.entryDate = System.DateTime.Now;
             info.location = locationString;
             info.address = App.curAddress;
-            info.status = strResult.ToString();
+            info.status = strResult;
             info.recType = recType;
            
 
@@ -266,9 +266,7 @@ namespace MitaVan
                 param1[2].paramName = "password";
                 param1[2].paramValue = App.userData.userPassword;
 
-                methods mf = new methods();
-
-               string strError = mf.callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "show_Reg_Logout_to_Mobile_User", param1);
+               string strError = callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "show_Reg_Logout_to_Mobile_User", param1);
 
                 if (strError.Substring(0, 2).ToUpper() == "1:")
                 {
@@ -394,8 +392,7 @@ namespace MitaVan
 
 
 
-            methods mf = new methods();
-            string result = mf.callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "Get_MobileApp_UserInfo_New", param);
+            string result = callWebService(App.clientAppURL + "/WebServices/HRMWebservice.asmx", "Get_MobileApp_UserInfo_New", param);
 
             if (result.IndexOf("errInfo") != -1)
             {
@@ -407,21 +404,21 @@ namespace MitaVan
 
                 foreach (XElement xe in xmlData.Descendants("Get_MobileApp_UserInfoResult"))
                 {
-                    info.errInfo = xe.Element("errInfo").Value.ToString();
-                    info.uLogId = "&" + xe.Element("uLogId").Value.ToString();   //Always Put a Ampersand before this , as this value always get appended in API request.
-                    info.userId = Convert.ToInt32(xe.Element("userId").Value.ToString());
-                    info.empId = Convert.ToInt32(xe.Element("empId").Value.ToString());
-                    info.empCode = xe.Element("empCode").Value.ToString();
-                    info.empName = xe.Element("empName").Value.ToString();
-                    info.nickName = xe.Element("nickName").Value.ToString();
-                    info.photoURL = xe.Element("photoURL").Value.ToString();
-                    info.photoString = xe.Element("photoString").Value.ToString();
+                    info.errInfo = xe.Element("errInfo").Value;
+                    info.uLogId = "&" + xe.Element("uLogId").Value;   //Always Put a Ampersand before this , as this value always get appended in API request.
+                    info.userId = Convert.ToInt32(xe.Element("userId").Value);
+                    info.empId = Convert.ToInt32(xe.Element("empId").Value);
+                    info.empCode = xe.Element("empCode").Value;
+                    info.empName = xe.Element("empName").Value;
+                    info.nickName = xe.Element("nickName").Value;
+                    info.photoURL = xe.Element("photoURL").Value;
+                    info.photoString = xe.Element("photoString").Value;
 
-                    info.isGPSTrackingAllowed = Convert.ToBoolean(xe.Element("isGPSTrackingAllowed").Value.ToString());
-                    info.isMobileAttnAllowed = Convert.ToBoolean(xe.Element("isMobileAttnAllowed").Value.ToString());
-                    info.isWebcamAttnAllowed = Convert.ToBoolean(xe.Element("isWebcamAttnAllowed").Value.ToString());
+                    info.isGPSTrackingAllowed = Convert.ToBoolean(xe.Element("isGPSTrackingAllowed").Value);
+                    info.isMobileAttnAllowed = Convert.ToBoolean(xe.Element("isMobileAttnAllowed").Value);
+                    info.isWebcamAttnAllowed = Convert.ToBoolean(xe.Element("isWebcamAttnAllowed").Value);
                     if (xe.Element("GeoTagSetting") != null){
-                        info.GeoTagSetting = Convert.ToString(xe.Element("GeoTagSetting").Value.ToString()) ;
+                        info.GeoTagSetting = xe.Element("GeoTagSetting").Value;
                     }
                     else
                     {
@@ -429,7 +426,7 @@ namespace MitaVan
                     }
 
                     //set UserId - use for Test Notification
-                    userData.UserId = Convert.ToInt32(xe.Element("userId").Value.ToString());
+                    userData.UserId = Convert.ToInt32(xe.Element("userId").Value);
                 }
 
                 if (info.errInfo.Trim() != "")
@@ -545,8 +542,7 @@ namespace MitaVan
 
                 try
                 {
-                    methods mf = new methods();
-                    result = mf.callWebService(appURL.Trim() + "/WebService/HRMWebservice.asmx", "get_Client_App_URL", param);
+                    result = callWebService(appURL.Trim() + "/WebService/HRMWebservice.asmx", "get_Client_App_URL", param);
 
 
                     if (result.Substring(0, 2).ToUpper() == "1:")

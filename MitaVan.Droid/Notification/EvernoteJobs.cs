@@ -35,8 +35,7 @@ namespace MitaVan.Droid.Notification
                     int recCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM userInfo");
                     if (recCount > 0)
                     {
-                        userInfo user = new userInfo();
-                        user = conn.Get<userInfo>(1);
+                        userInfo user = conn.Get<userInfo>(1);
                         AndroidAppData._notificationUserData = user;
                         // Shares the static user object and URL lookup with MainJob.
                         MainJob.getClientAppURL(user.clientName.Trim(), user.appURL.Trim());

@@ -36,8 +36,7 @@ namespace MitaVan.Droid.Notification
                     int recCount = conn.ExecuteScalar<int>("SELECT Count(*) FROM userInfo");
                     if (recCount > 0)
                     {
-                        userInfo user = new userInfo();
-                        user = conn.Get<userInfo>(1);
+                        userInfo user = conn.Get<userInfo>(1);
                         // Must be stored before getClientAppURL, which writes the resolved URL
                         // into this same static object.
                         AndroidAppData._notificationUserData = user;
@@ -241,7 +240,7 @@ namespace MitaVan.Droid.Notification
             string xmlsoap = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <soap:Envelope xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:xsd=""http://www.w3.org/2001/XMLSchema"" xmlns:soap=""http://schemas.xmlsoap.org/soap/envelope/"">
 <soap:Body>
-<" + @methodName + " xmlns=\"http://tempuri.org/\">" + inputParameters + "</" + @methodName + "></soap:Body></soap:Envelope>";
+<" + methodName + " xmlns=\"http://tempuri.org/\">" + inputParameters + "</" + methodName + "></soap:Body></soap:Envelope>";
             try
             {
                 var httpResponse = httpClient.PostAsync(serviceUrl, new System.Net.Http.StringContent(xmlsoap, System.Text.Encoding.UTF8, "text/xml")).Result;
