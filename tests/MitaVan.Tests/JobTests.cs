@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MitaVan.Tests
 {
-	/// <summary>One test for each job in the plan, run from the start as the user does it.</summary>
+	/// <summary>One test for each thing the app does for its user, run from the start as the user does it.</summary>
 	public class JobTests : PhoneTest
 	{
 		[Fact]
